@@ -73,8 +73,8 @@ public static class ModbusMessage
 
 
     /// <summary>
-    /// Same layout as the RTU variant, but there is no checksum check here. Any reply longer than
-    /// the minimum is tagged SlaveReply.
+    /// The reply starts with the 7-byte MBAP header, and there is no checksum check here. Any reply
+    /// longer than the minimum is tagged SlaveReply.
     /// </summary>
     public static (List<byte> ReceiveBytes, ModbusDataInfo Info) GenerateModbusMessage_Receive_TCP(ModbusCommandContent ModbusData, byte[] command, int receivedByteCount, byte[] receiveByteCache)
     {
@@ -94,12 +94,15 @@ public static class ModbusMessage
                 case 02:
                 case 03:
                 case 04:
-                    var length = receiveByteCache[2];
-                    Return.AddRange(receiveByteCache[..(3 + length + 2)]);
+                    // After the MBAP header and the function code, byte 8 is the byte count, so
+                    // the frame is 9 bytes + count.
+                    var length = receiveByteCache[8];
+                    Return.AddRange(receiveByteCache[..(9 + length)]);
                     break;
 
                 default:
-                    Return.AddRange(receiveByteCache[..8]);
+                    // Other functions take a fixed 12-byte reply.
+                    Return.AddRange(receiveByteCache[..12]);
                     break;
             }
 

@@ -18,19 +18,19 @@ public static class ModbusRun
         switch (FunctionNumber)
         {
             case 1:
-                LengthReturn = 5 + 1;
+                LengthReturn = 5;
                 break;
 
             case 2:
-                LengthReturn = 5 + 1;
+                LengthReturn = 5;
                 break;
 
             case 3:
-                LengthReturn = 5 + 1;
+                LengthReturn = 5;
                 break;
 
             case 4:
-                LengthReturn = 5 + 1;
+                LengthReturn = 5;
                 break;
 
             case 5:
@@ -63,19 +63,19 @@ public static class ModbusRun
         switch (FunctionNumber)
         {
             case 1:
-                LengthReturn = 9 + 1;
+                LengthReturn = 9;
                 break;
 
             case 2:
-                LengthReturn = 9 + 1;
+                LengthReturn = 9;
                 break;
 
             case 3:
-                LengthReturn = 9 + 1;
+                LengthReturn = 9;
                 break;
 
             case 4:
-                LengthReturn = 9 + 1;
+                LengthReturn = 9;
                 break;
 
             case 5:

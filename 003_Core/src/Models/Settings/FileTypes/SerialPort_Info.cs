@@ -9,6 +9,29 @@ namespace Core.Models.Settings.FileTypes;
 public class SerialPort_Info
 {
     /// <summary>
+    /// 埠名稱 (裝置路徑)
+    /// </summary>
+    public string Port { get; set; } = null!;
+
+    public string BaudRate { get; set; } = null!;
+
+    public bool BaudRate_IsCustom { get; set; }
+
+    public string BaudRate_Custom { get; set; } = null!;
+
+    /// <summary>
+    /// System.IO.Ports.Parity 成員名稱
+    /// </summary>
+    public string Parity { get; set; } = null!;
+
+    public string DataBits { get; set; } = null!;
+
+    /// <summary>
+    /// System.IO.Ports.StopBits 成員名稱
+    /// </summary>
+    public string StopBits { get; set; } = null!;
+
+    /// <summary>
     /// Runtime-only members are excluded from the JSON settings file.
     /// </summary>
     [JsonIgnore]

@@ -1,0 +1,10 @@
+namespace Core.Models.Settings.FileTypes;
+
+/// <summary>
+/// 應用程式模式
+/// </summary>
+public enum AppMode
+{
+    NoProtocol,
+    ModbusClient
+}
