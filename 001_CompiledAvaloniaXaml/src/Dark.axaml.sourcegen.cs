@@ -4,7 +4,6 @@
 
 namespace CompiledAvaloniaXaml
 {
-    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
     public partial class ControlStyles
     {
         public static unsafe void PopulateDarkTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary target)
@@ -130,7 +129,7 @@ SharedServices.Singleton
                 // A ResourceDictionary is not a StyledElement, so for this target the name scope
                 // is never attached; the check exists so the same code works when the root is a
                 // control.
-                if ((styledElement = rootObject as global::Avalonia.StyledElement) is not null)
+                if ((styledElement = (object)rootObject as global::Avalonia.StyledElement) is not null)
                 {
                     global::Avalonia.Controls.NameScope.SetNameScope(styledElement, context.AvaloniaNameScope);
                 }
