@@ -1,0 +1,20 @@
+using Avalonia.Controls;
+using Avalonia.Platform.Storage;
+using ViewModels;
+
+namespace CoreBus.Base.Views;
+
+public partial class MainWindow : Window
+{
+    public MainWindow(AppSettings settings)
+    {
+        InitializeComponent();
+        DataContext = new MainWindow_VM(settings, PickFilesAsync);
+    }
+
+    private async Task<string[]> PickFilesAsync()
+    {
+        var files = await StorageProvider.OpenFilePickerAsync(new FilePickerOpenOptions { Title = "Добавить файлы", AllowMultiple = true });
+        return [.. files.Select(file => file.TryGetLocalPath()).OfType<string>()];
+    }
+}

@@ -1,0 +1,12 @@
+using Avalonia;
+using ReactiveUI.Avalonia;
+
+namespace CoreBus.Base.Views;
+
+public static class Program
+{
+    [STAThread]
+    public static void Main(string[] args) => BuildAvaloniaApp().StartWithClassicDesktopLifetime(args);
+
+    public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>().UsePlatformDetect().UseReactiveUI(_ => { });
+}
