@@ -2,6 +2,7 @@ using Core.Models.Connection;
 using Core.Models.Settings.FileTypes;
 using ReactiveUI;
 using ReactiveUI.Primitives;
+using ViewModels.ModbusClient;
 using ViewModels.NoProtocol;
 
 namespace ViewModels;
@@ -14,10 +15,11 @@ public sealed class MainWindow_VM : ViewModelBase
     private bool _isConnected;
     private string _message = "";
 
-    public MainWindow_VM(AppSettings settings, Func<Task<string[]>> pickFiles)
+    public MainWindow_VM(AppSettings settings, Func<Task<string[]>> pickFiles, Func<string, Task> copy)
     {
         Settings = settings;
         NoProtocol = new NoProtocol_VM(Connection, settings, pickFiles);
+        ModbusClient = new ModbusClient_VM(Connection, message => Message = message, copy);
         Command_Connect = ReactiveCommand.CreateFromTask(ConnectAsync);
         Command_Disconnect = ReactiveCommand.Create(() =>
         {
@@ -36,6 +38,8 @@ public sealed class MainWindow_VM : ViewModelBase
     public DeviceConnection Connection { get; } = new();
 
     public NoProtocol_VM NoProtocol { get; }
+
+    public ModbusClient_VM ModbusClient { get; }
 
     public ReactiveCommand<RxVoid, RxVoid> Command_Connect { get; }
 

@@ -14,7 +14,9 @@ public class NoProtocolTests
     internal static AppSettings Settings(Device device)
     {
         var settings = new AppSettings(Directory.CreateTempSubdirectory().FullName);
-        settings.Device.Connection_IP.Port = device.Settings.Connection_IP.Port;
+        settings.Device.TypeOfConnection = device.Settings.TypeOfConnection;
+        settings.Device.Connection_IP = device.Settings.Connection_IP;
+        settings.Device.Connection_SerialPort = device.Settings.Connection_SerialPort;
         settings.Device.TimeoutRead = device.Settings.TimeoutRead;
         return settings;
     }
@@ -30,7 +32,7 @@ public class NoProtocolTests
     public async Task SendsTextAndHexAndLogsTheEcho()
     {
         await using var device = Device.Tcp(Program.EchoAsync);
-        var main = new MainWindow_VM(Settings(device), () => Task.FromResult<string[]>([]));
+        var main = new MainWindow_VM(Settings(device), () => Task.FromResult<string[]>([]), _ => Task.CompletedTask);
         var view = main.NoProtocol;
 
         await view.Command_Send.Execute().ToTask();
@@ -73,7 +75,7 @@ public class NoProtocolTests
         var data = Path.Combine(folder, "b.bin");
         File.WriteAllText(text, "file\n");
         File.WriteAllBytes(data, new byte[2048]);
-        var main = new MainWindow_VM(Settings(device), () => Task.FromResult<string[]>([text, data]));
+        var main = new MainWindow_VM(Settings(device), () => Task.FromResult<string[]>([text, data]), _ => Task.CompletedTask);
         var view = main.NoProtocol;
 
         await view.Command_AddFiles.Execute().ToTask();
@@ -95,7 +97,7 @@ public class NoProtocolTests
     public void Settings_WrittenWithDefaultsAndModeRestored()
     {
         var folder = Directory.CreateTempSubdirectory().FullName;
-        var main = new MainWindow_VM(new AppSettings(folder), () => Task.FromResult<string[]>([]));
+        var main = new MainWindow_VM(new AppSettings(folder), () => Task.FromResult<string[]>([]), _ => Task.CompletedTask);
         Assert.True(File.Exists(Path.Combine(folder, "AppInfo.json")));
         Assert.True(File.Exists(Path.Combine(folder, "Preset.json")));
 

@@ -1,4 +1,5 @@
 using Avalonia.Controls;
+using Avalonia.Input.Platform;
 using Avalonia.Platform.Storage;
 using ViewModels;
 
@@ -9,7 +10,7 @@ public partial class MainWindow : Window
     public MainWindow(AppSettings settings)
     {
         InitializeComponent();
-        DataContext = new MainWindow_VM(settings, PickFilesAsync);
+        DataContext = new MainWindow_VM(settings, PickFilesAsync, text => Clipboard!.SetTextAsync(text));
     }
 
     private async Task<string[]> PickFilesAsync()
