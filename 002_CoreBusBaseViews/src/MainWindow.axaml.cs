@@ -1,6 +1,9 @@
 using Avalonia.Controls;
 using Avalonia.Input.Platform;
+using Avalonia.Interactivity;
 using Avalonia.Platform.Storage;
+using CoreBus.Base.Views.Macros.EditMacros;
+using CoreBus.ViewModels.Macros.EditMacros;
 using ViewModels;
 
 namespace CoreBus.Base.Views;
@@ -11,6 +14,13 @@ public partial class MainWindow : Window
     {
         InitializeComponent();
         DataContext = new MainWindow_VM(settings, PickFilesAsync, text => Clipboard!.SetTextAsync(text));
+    }
+
+    private MainWindow_VM ViewModel => (MainWindow_VM)DataContext!;
+
+    private void Button_Macros_Click(object? sender, RoutedEventArgs e)
+    {
+        new EditMacrosWindow { DataContext = new EditMacrosViewModel(ViewModel.Settings, ViewModel.ModbusClient) }.Show(this);
     }
 
     private async Task<string[]> PickFilesAsync()

@@ -39,20 +39,24 @@ public sealed class ModbusClient_VM
 
     public FloatRepresentation_VM Float { get; } = new();
 
-    public void ShowMessage(string message) => _showMessage(message);
+    /// <summary>
+    /// Shows the message in the main window, and returns it.
+    /// </summary>
+    public string ShowMessage(string message)
+    {
+        _showMessage(message);
+        return message;
+    }
 
     /// <summary>
     /// Runs one exchange through the connection and shows its request and reply; a read of 03/04
     /// fills Binary (each register) and Float (each pair), a read of 01/02 fills Binary (each data
-    /// byte). Every failure is shown as a message.
+    /// byte). Every failure is shown as a message, which is also returned.
     /// </summary>
-    public async Task SendAsync(ModbusCommandContent command)
+    public async Task<string> SendAsync(ModbusCommandContent command)
     {
         if (!Connection.IsConnected)
-        {
-            _showMessage("Нет соединения с устройством");
-            return;
-        }
+            return ShowMessage("Нет соединения с устройством");
 
         ModbusResult result;
         try
@@ -61,8 +65,7 @@ public sealed class ModbusClient_VM
         }
         catch (Exception exception)
         {
-            _showMessage(exception.Message);
-            return;
+            return ShowMessage(exception.Message);
         }
 
         LastRequest.Show(result.Request, result.Response);
@@ -70,16 +73,13 @@ public sealed class ModbusClient_VM
         {
             case ModbusDataInfo.SlaveReply:
                 ShowData(command, result.Data);
-                _showMessage($"Ответ получен, функция {command.FunctionNumber:D2}");
-                break;
+                return ShowMessage($"Ответ получен, функция {command.FunctionNumber:D2}");
 
             case ModbusDataInfo.Exception:
-                _showMessage($"Устройство ответило исключением, код {result.Response[result.Mode == ModbusOperateMode.TCP ? 8 : 2]:X2}");
-                break;
+                return ShowMessage($"Устройство ответило исключением, код {result.Response[result.Mode == ModbusOperateMode.TCP ? 8 : 2]:X2}");
 
             default:
-                _showMessage(result.Response.Length == 0 ? $"Нет ответа за {Connection.Settings.TimeoutRead} мс" : "Ответ не прошёл проверку (длина или CRC)");
-                break;
+                return ShowMessage(result.Response.Length == 0 ? $"Нет ответа за {Connection.Settings.TimeoutRead} мс" : "Ответ не прошёл проверку (длина или CRC)");
         }
     }
 
