@@ -3,8 +3,10 @@ using Avalonia.Input.Platform;
 using Avalonia.Interactivity;
 using Avalonia.Platform.Storage;
 using CoreBus.Base.Views.Macros.EditMacros;
+using CoreBus.Base.Views.Settings;
 using CoreBus.ViewModels.Macros.EditMacros;
 using ViewModels;
+using ViewModels.Settings;
 
 namespace CoreBus.Base.Views;
 
@@ -21,6 +23,11 @@ public partial class MainWindow : Window
     private void Button_Macros_Click(object? sender, RoutedEventArgs e)
     {
         new EditMacrosWindow { DataContext = new EditMacrosViewModel(ViewModel.Settings, ViewModel.ModbusClient) }.Show(this);
+    }
+
+    private void Button_Settings_Click(object? sender, RoutedEventArgs e)
+    {
+        new SettingsWindow { DataContext = new Settings_VM(ViewModel.Settings) }.Show(this);
     }
 
     private async Task<string[]> PickFilesAsync()
