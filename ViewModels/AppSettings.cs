@@ -47,7 +47,7 @@ public sealed class AppSettings
 
     public void SaveDevice() => Write(PresetPath, Device);
 
-    public T Read<T>(string path, Func<T> create)
+    public static T Read<T>(string path, Func<T> create)
     {
         if (File.Exists(path))
             return (T)JsonSerializer.Deserialize(File.ReadAllText(path), typeof(T), SerializerContext.Default)!;

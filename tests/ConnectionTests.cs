@@ -94,5 +94,6 @@ public class ConnectionTests
         await using var device = new Device();
 
         await Assert.ThrowsAnyAsync<SocketException>(device.ConnectAsync);
+        await Assert.ThrowsAsync<InvalidOperationException>(() => new DeviceConnection().SendModbusAsync(Command(3, 0)));
     }
 }

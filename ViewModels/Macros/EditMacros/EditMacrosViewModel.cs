@@ -26,7 +26,7 @@ public sealed class EditMacrosViewModel : ReactiveObject
     {
         _client = client;
         _filePath = Path.Combine(settings.Folder, "MacrosModbus.json");
-        _macros = settings.Read(_filePath, () => new MacrosModbus());
+        _macros = AppSettings.Read(_filePath, () => new MacrosModbus());
         if (_macros.Items.Count == 0)
             _macros.Items.Add(new MacrosContent<ModbusAdditionalData, MacrosCommandModbus> { MacrosName = "Макрос 1", AdditionalData = new ModbusAdditionalData { CommonSlaveId = 1 } });
 

@@ -24,7 +24,7 @@ public sealed class DeviceConnection
 
     public bool IsConnected => _stream != null;
 
-    public bool IsSerialPort => Settings.TypeOfConnection == ConnectionType.SerialPort;
+    public bool IsSerialPort => Settings?.TypeOfConnection == ConnectionType.SerialPort;
 
     /// <summary>
     /// Raw bytes as they arrive, on the receiving thread.
@@ -168,8 +168,9 @@ public sealed class DeviceConnection
             while ((count = await stream.ReadAsync(buffer)) > 0)
                 Received(buffer[..count]);
         }
-        catch (Exception exception) when (exception is IOException or ObjectDisposedException or OperationCanceledException or InvalidOperationException)
+        catch (Exception)
         {
+            // The port or socket was closed, here or by the device.
         }
 
         if (_stream == stream)
