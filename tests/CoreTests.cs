@@ -153,6 +153,8 @@ public class CoreTests
         Assert.Equal(macrosJson, JsonSerializer.Serialize(macrosBack, typeof(MacrosModbus), SerializerContext.Default));
         Assert.Equal(new byte[] { 0x12, 0x34, 0x56, 0x78 }, macrosBack.Items[0].Commands[0].Content.WriteInfo.WriteBuffer);
         Assert.Equal(17, macrosBack.Items[0].AdditionalData.CommonSlaveId);
+        var writeJson = JsonSerializer.Serialize(macrosBack.Items[0].Commands[0].Content.WriteInfo, SerializerContext.Default.ModbusMacrosWriteInfo);
+        Assert.Equal(2, JsonSerializer.Deserialize(writeJson, SerializerContext.Default.ModbusMacrosWriteInfo)!.NumberOfWriteRegisters);
 
         var info = new AppInfo { SelectedPresetFileName = "Preset", SelectedMode = AppMode.ModbusClient, CheckUpdateAfterStart = true };
         var infoBack = (AppInfo)JsonSerializer.Deserialize(JsonSerializer.Serialize(info, typeof(AppInfo), SerializerContext.Default), typeof(AppInfo), SerializerContext.Default)!;

@@ -101,7 +101,12 @@ namespace Core.Models.Settings
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<ModbusMacrosWriteInfo> ModbusMacrosWriteInfo { get; }
+        public JsonTypeInfo<ModbusMacrosWriteInfo> ModbusMacrosWriteInfo
+        {
+            get => _ModbusMacrosWriteInfo ??= (JsonTypeInfo<ModbusMacrosWriteInfo>)Options.GetTypeInfo(typeof(ModbusMacrosWriteInfo));
+        }
+
+        private JsonTypeInfo<ModbusMacrosWriteInfo>? _ModbusMacrosWriteInfo;
 
         /// <summary>
         /// Each JSON key is escaped once here, so it need not be re-encoded on every write.
