@@ -44,7 +44,7 @@ namespace CompiledAvaloniaXaml
                                     // The target property is set only around ProvideValue and
                                     // cleared straight after. That stops it leaking into the next
                                     // setter, which targets a different property.
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     strokeSetter.Value = value;
@@ -72,7 +72,7 @@ namespace CompiledAvaloniaXaml
                                     // Fill and stroke use the same key, so the checked ellipse is
                                     // drawn as one solid colour.
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     fillSetter.Value = value;
@@ -86,7 +86,7 @@ namespace CompiledAvaloniaXaml
                                 {
                                     strokeSetter.Property = Avalonia.Controls.Shapes.Shape.StrokeProperty;
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     strokeSetter.Value = value;
@@ -114,7 +114,7 @@ namespace CompiledAvaloniaXaml
                                     // Fill and stroke again share one key, which keeps the hovered
                                     // checked ellipse a single colour.
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked_PointerOver");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     fillSetter.Value = value;
@@ -128,7 +128,7 @@ namespace CompiledAvaloniaXaml
                                 {
                                     strokeSetter.Property = Avalonia.Controls.Shapes.Shape.StrokeProperty;
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked_PointerOver");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     strokeSetter.Value = value;
@@ -153,7 +153,7 @@ namespace CompiledAvaloniaXaml
                                 {
                                     foregroundSetter.Property = Avalonia.Controls.Documents.TextElement.ForegroundProperty;
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     foregroundSetter.Value = value;
@@ -179,7 +179,7 @@ namespace CompiledAvaloniaXaml
                                 {
                                     foregroundSetter.Property = Avalonia.Controls.Documents.TextElement.ForegroundProperty;
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     foregroundSetter.Value = value;
@@ -233,7 +233,7 @@ namespace CompiledAvaloniaXaml
                             // SelectableTextBlock derives from TextBlock.
                             foregroundSetter.Property = Avalonia.Controls.TextBlock.ForegroundProperty;
                             var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
-                            context.ProvideTargetProperty = XamlIlHelpers.y();
+                            context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                             var value = resource.ProvideValue((global::System.IServiceProvider)context);
                             context.ProvideTargetProperty = null;
                             foregroundSetter.Value = value;
@@ -308,7 +308,7 @@ namespace CompiledAvaloniaXaml
                             // colour for every state the rules below do not override.
                             foregroundSetter.Property = Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
                             var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
-                            context.ProvideTargetProperty = XamlIlHelpers.y();
+                            context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                             var value = resource.ProvideValue((global::System.IServiceProvider)context);
                             context.ProvideTargetProperty = null;
                             foregroundSetter.Value = value;
@@ -330,7 +330,7 @@ namespace CompiledAvaloniaXaml
                                 {
                                     foregroundSetter.Property = Avalonia.Controls.Documents.TextElement.ForegroundProperty;
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     foregroundSetter.Value = value;
@@ -355,7 +355,7 @@ namespace CompiledAvaloniaXaml
                                 {
                                     foregroundSetter.Property = Avalonia.Controls.Documents.TextElement.ForegroundProperty;
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     foregroundSetter.Value = value;
@@ -384,7 +384,7 @@ namespace CompiledAvaloniaXaml
                                     // resource change therefore recolours both the checked radio
                                     // and the selected tab marker.
                                     var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked");
-                                    context.ProvideTargetProperty = XamlIlHelpers.y();
+                                    context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                                     var value = resource.ProvideValue((global::System.IServiceProvider)context);
                                     context.ProvideTargetProperty = null;
                                     backgroundSetter.Value = value;
@@ -437,7 +437,7 @@ namespace CompiledAvaloniaXaml
                             // This uses the same key as the other controls' text, so all plain
                             // text follows one resource.
                             var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
-                            context.ProvideTargetProperty = XamlIlHelpers.y();
+                            context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                             var value = resource.ProvideValue((global::System.IServiceProvider)context);
                             context.ProvideTargetProperty = null;
                             foregroundSetter.Value = value;

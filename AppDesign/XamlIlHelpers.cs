@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
         /// Setter.Value, the property whose values the style files provide through markup
         /// extensions.
         /// </summary>
-        public static IPropertyInfo y()
+        public static IPropertyInfo SetterValueProperty()
         {
             return s_setterValue ??= new ClrPropertyInfo("Value", target => ((Setter)target).Value, (target, value) => ((Setter)target).Value = value, typeof(object));
         }
