@@ -7,16 +7,15 @@ namespace CompiledAvaloniaXaml
         /// PushParent below is matched by a PopParent before the next sibling is built. Without
         /// that, markup extensions would see the wrong parent stack while resolving.
         /// </summary>
-        public static void PopulateRadioButtonStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles root)
+        public static void PopulateRadioButtonStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles styles)
         {
             // The context records the source document URI and the root object. Resource lookups
             // made during building resolve against this provider and parent chain.
             var context = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new[]{(object)ControlStyles.RadioButtonStyleSingleton.Singleton}, @"avares://AppDesign/Styles/RadioButton.axaml");
-            context.RootObject = root;
-            context.IntermediateRoot = root;
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
             // The context roots are assigned before the first PushParent, so everything built
             // below hangs off the caller's root instance.
-            Avalonia.Styling.Styles styles = root;
             context.PushParent(styles);
             {
                 var radioButtonStyle = new Avalonia.Styling.Style();
@@ -40,12 +39,12 @@ namespace CompiledAvaloniaXaml
                                     // A dynamic reference keeps the stroke following the theme, so
                                     // a later change to the resource under this key updates the
                                     // ellipse without rebuilding the styles.
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Unchecked_Stroke");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("Switcher_Color_Unchecked_Stroke");
                                     // The target property is set only around ProvideValue and
                                     // cleared straight after. That stops it leaking into the next
                                     // setter, which targets a different property.
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     strokeSetter.Value = value;
                                 }
@@ -71,9 +70,9 @@ namespace CompiledAvaloniaXaml
                                     fillSetter.Property = Avalonia.Controls.Shapes.Shape.FillProperty;
                                     // Fill and stroke use the same key, so the checked ellipse is
                                     // drawn as one solid colour.
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("Switcher_Color_Checked");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     fillSetter.Value = value;
                                 }
@@ -85,9 +84,9 @@ namespace CompiledAvaloniaXaml
                                 context.PushParent(strokeSetter);
                                 {
                                     strokeSetter.Property = Avalonia.Controls.Shapes.Shape.StrokeProperty;
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("Switcher_Color_Checked");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     strokeSetter.Value = value;
                                 }
@@ -113,9 +112,9 @@ namespace CompiledAvaloniaXaml
                                     fillSetter.Property = Avalonia.Controls.Shapes.Shape.FillProperty;
                                     // Fill and stroke again share one key, which keeps the hovered
                                     // checked ellipse a single colour.
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked_PointerOver");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("Switcher_Color_Checked_PointerOver");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     fillSetter.Value = value;
                                 }
@@ -127,9 +126,9 @@ namespace CompiledAvaloniaXaml
                                 context.PushParent(strokeSetter);
                                 {
                                     strokeSetter.Property = Avalonia.Controls.Shapes.Shape.StrokeProperty;
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked_PointerOver");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("Switcher_Color_Checked_PointerOver");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     strokeSetter.Value = value;
                                 }
@@ -152,9 +151,9 @@ namespace CompiledAvaloniaXaml
                                 context.PushParent(foregroundSetter);
                                 {
                                     foregroundSetter.Property = Avalonia.Controls.Documents.TextElement.ForegroundProperty;
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("App_Color_Text");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     foregroundSetter.Value = value;
                                 }
@@ -178,9 +177,9 @@ namespace CompiledAvaloniaXaml
                                 context.PushParent(foregroundSetter);
                                 {
                                     foregroundSetter.Property = Avalonia.Controls.Documents.TextElement.ForegroundProperty;
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("App_Color_Text");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     foregroundSetter.Value = value;
                                 }
@@ -213,12 +212,11 @@ namespace CompiledAvaloniaXaml
         /// Builds the SelectableTextBlock styles: a themed foreground, a fixed selection brush, and
         /// tooltip colours for tooltips inside the block.
         /// </summary>
-        public static void PopulateSelectableTextBlockStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles root)
+        public static void PopulateSelectableTextBlockStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles styles)
         {
             var context = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new[]{(object)ControlStyles.SelectableTextBlockStyleSingleton.Singleton}, @"avares://AppDesign/Styles/SelectableTextBlock.axaml");
-            context.RootObject = root;
-            context.IntermediateRoot = root;
-            Avalonia.Styling.Styles styles = root;
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
             context.PushParent(styles);
             {
                 var selectableTextBlockStyle = new Avalonia.Styling.Style();
@@ -232,9 +230,9 @@ namespace CompiledAvaloniaXaml
                             // TextBlock.ForegroundProperty applies here because
                             // SelectableTextBlock derives from TextBlock.
                             foregroundSetter.Property = Avalonia.Controls.TextBlock.ForegroundProperty;
-                            var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
+                            var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("App_Color_Text");
                             context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                            var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                            var value = resource.ProvideValue(context);
                             context.ProvideTargetProperty = null;
                             foregroundSetter.Value = value;
                         }
@@ -285,12 +283,11 @@ namespace CompiledAvaloniaXaml
         /// Builds the TabItem styles: font size, themed foreground, presenter colours for hover and
         /// selected, and the colour of the selected indicator.
         /// </summary>
-        public static void PopulateTabItemStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles root)
+        public static void PopulateTabItemStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles styles)
         {
             var context = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new[]{(object)ControlStyles.TabItemStyleSingleton.Singleton}, @"avares://AppDesign/Styles/TabItem.axaml");
-            context.RootObject = root;
-            context.IntermediateRoot = root;
-            Avalonia.Styling.Styles styles = root;
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
             context.PushParent(styles);
             {
                 var tabItemStyle = new Avalonia.Styling.Style();
@@ -307,9 +304,9 @@ namespace CompiledAvaloniaXaml
                             // TemplatedControl.Foreground on the tab itself gives the default text
                             // colour for every state the rules below do not override.
                             foregroundSetter.Property = Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
-                            var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
+                            var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("App_Color_Text");
                             context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                            var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                            var value = resource.ProvideValue(context);
                             context.ProvideTargetProperty = null;
                             foregroundSetter.Value = value;
                         }
@@ -329,9 +326,9 @@ namespace CompiledAvaloniaXaml
                                 context.PushParent(foregroundSetter);
                                 {
                                     foregroundSetter.Property = Avalonia.Controls.Documents.TextElement.ForegroundProperty;
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("App_Color_Text");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     foregroundSetter.Value = value;
                                 }
@@ -354,9 +351,9 @@ namespace CompiledAvaloniaXaml
                                 context.PushParent(foregroundSetter);
                                 {
                                     foregroundSetter.Property = Avalonia.Controls.Documents.TextElement.ForegroundProperty;
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("App_Color_Text");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     foregroundSetter.Value = value;
                                 }
@@ -383,9 +380,9 @@ namespace CompiledAvaloniaXaml
                                     // The indicator reuses the radio button's checked key. One
                                     // resource change therefore recolours both the checked radio
                                     // and the selected tab marker.
-                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"Switcher_Color_Checked");
+                                    var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("Switcher_Color_Checked");
                                     context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                                    var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                                    var value = resource.ProvideValue(context);
                                     context.ProvideTargetProperty = null;
                                     backgroundSetter.Value = value;
                                 }
@@ -417,12 +414,11 @@ namespace CompiledAvaloniaXaml
         /// Builds the single rule that gives every TextBlock the themed text colour. More specific
         /// rules, such as the tooltip text rule above, can still override it where they match.
         /// </summary>
-        public static void PopulateTextBlockStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles root)
+        public static void PopulateTextBlockStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles styles)
         {
             var context = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new[]{(object)ControlStyles.TextBlockStyleSingleton.Singleton}, @"avares://AppDesign/Styles/TextBlock.axaml");
-            context.RootObject = root;
-            context.IntermediateRoot = root;
-            Avalonia.Styling.Styles styles = root;
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
             context.PushParent(styles);
             {
                 var textBlockStyle = new Avalonia.Styling.Style();
@@ -436,9 +432,9 @@ namespace CompiledAvaloniaXaml
                             foregroundSetter.Property = Avalonia.Controls.TextBlock.ForegroundProperty;
                             // This uses the same key as the other controls' text, so all plain
                             // text follows one resource.
-                            var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"App_Color_Text");
+                            var resource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("App_Color_Text");
                             context.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
-                            var value = resource.ProvideValue((global::System.IServiceProvider)context);
+                            var value = resource.ProvideValue(context);
                             context.ProvideTargetProperty = null;
                             foregroundSetter.Value = value;
                         }

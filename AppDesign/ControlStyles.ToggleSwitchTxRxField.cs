@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml
         /// This adds one ToggleSwitch style to the given collection. Its nested styles reach parts
         /// of the control template by element type and name.
         /// </summary>
-        public static void PopulateToggleSwitchStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles __aotScope)
+        public static void PopulateToggleSwitchStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
             var toggleSwitchStyle = new Style(x => x.OfType<ToggleSwitch>())
             {
@@ -55,23 +55,23 @@ namespace CompiledAvaloniaXaml
                     },
                 },
             };
-            __aotScope.Add(toggleSwitchStyle);
+            styles.Add(toggleSwitchStyle);
         }
         /// <summary>
         /// Each call builds a new Styles collection, so separate callers never share style
         /// instances.
         /// </summary>
-        public static global::Avalonia.Styling.Styles CreateToggleSwitchStyles(global::System.IServiceProvider sp)
+        public static global::Avalonia.Styling.Styles CreateToggleSwitchStyles(global::System.IServiceProvider serviceProvider)
         {
-            var rv = new global::Avalonia.Styling.Styles();
-            PopulateToggleSwitchStyles(sp, rv);
-            return rv;
+            var styles = new global::Avalonia.Styling.Styles();
+            PopulateToggleSwitchStyles(serviceProvider, styles);
+            return styles;
         }
         /// <summary>
         /// Only TextBoxes that carry the "TX_RX_Field" class get these setters, so other TextBoxes
         /// keep the theme defaults.
         /// </summary>
-        public static void PopulateTxRxFieldStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles __aotScope)
+        public static void PopulateTxRxFieldStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
             var txRxFieldStyle = new Style(x => x.OfType<TextBox>().Class("TX_RX_Field"))
             {
@@ -114,16 +114,16 @@ namespace CompiledAvaloniaXaml
                     },
                 },
             };
-            __aotScope.Add(txRxFieldStyle);
+            styles.Add(txRxFieldStyle);
         }
         /// <summary>
         /// Each call builds a new Styles collection holding only the send/receive field style.
         /// </summary>
-        public static global::Avalonia.Styling.Styles CreateTxRxFieldStyles(global::System.IServiceProvider sp)
+        public static global::Avalonia.Styling.Styles CreateTxRxFieldStyles(global::System.IServiceProvider serviceProvider)
         {
-            var rv = new global::Avalonia.Styling.Styles();
-            PopulateTxRxFieldStyles(sp, rv);
-            return rv;
+            var styles = new global::Avalonia.Styling.Styles();
+            PopulateTxRxFieldStyles(serviceProvider, styles);
+            return styles;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace CompiledAvaloniaXaml
 {
     public partial class ControlStyles
     {
-        public static unsafe void PopulateDarkTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary target)
+        public static unsafe void PopulateDarkTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary dictionary)
         {
             // The context carries the caller's service provider, the shared services singleton and
             // the base URI of the dark theme file. Relative resource references resolved inside
@@ -21,26 +21,16 @@ SharedServices.Singleton
                 // RootObject and IntermediateRoot both point at the target dictionary, so builders
                 // that ask the context for their root receive the dictionary being populated, even
                 // when they run long after this method has returned.
-                RootObject = target,
-                IntermediateRoot = target
+                RootObject = dictionary,
+                IntermediateRoot = dictionary
             };
-            // rootObject and dictionary are two names for the same target; one is used for adding
-            // entries and the other for the name scope step at the end.
-            global::Avalonia.Controls.ResourceDictionary rootObject = target;
-            global::Avalonia.Controls.ResourceDictionary dictionary = target;
+            if (dictionary is not null)
             {
-                // The cast and null check repeat the pattern used for any target type; since
-                // dictionary is the non-null target parameter in practice, the capacity call is
-                // the only effect here.
-                global::Avalonia.Controls.ResourceDictionary resourceDictionary = (global::Avalonia.Controls.ResourceDictionary)dictionary;
-                if (resourceDictionary is not null)
-                {
-                    // Reserves room for the 65 AddDeferred registrations below, so the dictionary
-                    // grows once rather than repeatedly while they are added. If resources are
-                    // added or removed below, this count should move with them; a stale number
-                    // only costs capacity, it does not change which keys exist.
-                    resourceDictionary.EnsureCapacity(resourceDictionary.Count + 65);
-                }
+                // Reserves room for the 65 AddDeferred registrations below, so the dictionary
+                // grows once rather than repeatedly while they are added. If resources are
+                // added or removed below, this count should move with them; a stale number
+                // only costs capacity, it does not change which keys exist.
+                dictionary.EnsureCapacity(dictionary.Count + 65);
             }
 
             // Each entry is stored as a deferred factory, not as a built value: the XamlBuilders
@@ -129,7 +119,7 @@ SharedServices.Singleton
                 // A ResourceDictionary is not a StyledElement, so for this target the name scope
                 // is never attached; the check exists so the same code works when the root is a
                 // control.
-                if ((styledElement = (object)rootObject as global::Avalonia.StyledElement) is not null)
+                if ((styledElement = (object)dictionary as global::Avalonia.StyledElement) is not null)
                 {
                     global::Avalonia.Controls.NameScope.SetNameScope(styledElement, context.AvaloniaNameScope);
                 }
@@ -148,10 +138,8 @@ SharedServices.Singleton
         /// </summary>
         public static global::Avalonia.Controls.ResourceDictionary CreateDarkTheme(global::System.IServiceProvider serviceProvider)
         {
-            global::Avalonia.Controls.ResourceDictionary dictionary;
-            // The assignment inside the argument creates the dictionary and hands it to
-            // PopulateDarkTheme in one step; the populated instance is the one returned.
-            PopulateDarkTheme(serviceProvider, dictionary = new global::Avalonia.Controls.ResourceDictionary());
+            var dictionary = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateDarkTheme(serviceProvider, dictionary);
             return dictionary;
         }
     }
